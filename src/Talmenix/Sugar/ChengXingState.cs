@@ -1,0 +1,9 @@
+namespace Talmenix.Sugar
+{
+    /// <summary>
+    /// The state of the moulding machine that StateManager holds.
+    /// </summary>
+    public class ChengXingState
+    {
+    }
+}
