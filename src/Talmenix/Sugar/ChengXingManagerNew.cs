@@ -39,9 +39,9 @@ namespace Talmenix.Sugar
             {
                 button.PlayEffect();
                 isFilled[tuoPanInt] = true;
-                if (TangJIangIsFull() && TangJiangButtonEvent != null)
+                if (TangJIangIsFull())
                 {
-                    TangJiangButtonEvent(false);
+                    TangJiangButtonEvent?.Invoke(false);
                 }
             }
             return true;
