@@ -18,17 +18,20 @@ namespace DG.Tweening
         internal Func<float, float> ease = p => 1 - (1 - p) * (1 - p);
         internal Action onComplete;
         readonly float duration;
-        readonly Action<float> apply;
+        readonly Vector3 from, to;
+        readonly Action<Vector3> set;
         float elapsed;
         int loops = 1;
         bool yoyo;
 
-        // apply takes the eased progress, 0 at the start value and 1 at the end value.
-        internal Tweener(GameObject target, float duration, Action<float> apply)
+        // Each step sets the value between from and to that the eased progress gives.
+        internal Tweener(GameObject target, float duration, Vector3 from, Vector3 to, Action<Vector3> set)
         {
             this.target = target;
             this.duration = duration;
-            this.apply = apply;
+            this.from = from;
+            this.to = to;
+            this.set = set;
             running.Add(this);
         }
 
@@ -69,7 +72,7 @@ namespace DG.Tweening
                 p = 1;
             }
             if (yoyo && loop % 2 == 1) p = 1 - p;
-            apply(done && p == 1 ? 1 : ease(p));
+            set(from + (to - from) * (done && p == 1 ? 1 : ease(p)));
             if (!done) return;
             running.Remove(this);
             onComplete?.Invoke();
@@ -80,14 +83,12 @@ namespace DG.Tweening
     {
         public static Tweener DOScale(this Transform transform, Vector3 endValue, float duration)
         {
-            Vector3 start = transform.localScale;
-            return new Tweener(transform.gameObject, duration, e => transform.localScale = start + (endValue - start) * e);
+            return new Tweener(transform.gameObject, duration, transform.localScale, endValue, v => transform.localScale = v);
         }
 
         public static Tweener DOLocalMove(this Transform transform, Vector3 endValue, float duration)
         {
-            Vector3 start = transform.localPosition;
-            return new Tweener(transform.gameObject, duration, e => transform.localPosition = start + (endValue - start) * e);
+            return new Tweener(transform.gameObject, duration, transform.localPosition, endValue, v => transform.localPosition = v);
         }
     }
 }

@@ -20,8 +20,7 @@ public class iTween
     public static void MoveTo(GameObject target, Hashtable args)
     {
         Transform t = target.transform;
-        Vector3 start = t.position, end = (Vector3)args["position"];
-        Tweener tween = Launch(target, 1, args, e => t.position = start + (end - start) * e);
+        Tweener tween = Launch(new Tweener(target, 1, t.position, (Vector3)args["position"], v => t.position = v), args);
         if (args["oncomplete"] is string method) tween.onComplete = () => target.SendMessage(method);
     }
 
@@ -32,7 +31,7 @@ public class iTween
         Vector3 end = t.localScale, start = (Vector3)args["scale"];
         t.localScale = start;
         float time = Vector3.Distance(start, end) / Convert.ToSingle(args["speed"]);
-        Launch(target, time, args, e => t.localScale = start + (end - start) * e);
+        Launch(new Tweener(target, time, start, end, v => t.localScale = v), args);
     }
 
     public static void Stop(GameObject target)
@@ -40,9 +39,10 @@ public class iTween
         Tweener.running.RemoveAll(t => t.target == target && t.byITween);
     }
 
-    static Tweener Launch(GameObject target, float time, Hashtable args, Action<float> apply)
+    // Marks the tween as iTween's and gives it the ease that args name.
+    static Tweener Launch(Tweener tween, Hashtable args)
     {
-        var tween = new Tweener(target, time, apply) { byITween = true };
+        tween.byITween = true;
         if (args["easetype"] is EaseType.easeInBounce) tween.ease = p => 1 - OutBounce(1 - p);
         else tween.ease = p => 1 - (float)Math.Pow(2, -10 * p);
         return tween;
