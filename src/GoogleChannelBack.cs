@@ -23,31 +23,32 @@ public class GoogleChannelBack : BabyEscapeInternationalBase {
             //家
             case "2cj_aotang":
                 // Each path must match that scene's hierarchy exactly.
-                button = GameObject.Find("UIRoot/BackTitle_Button").gameObject.GetComponent<Button>();
+                button = GameObject.Find("UIRoot/BackTitle_Button")?.gameObject.GetComponent<Button>();
                 break;
             //美发
             case "ChangeMachineScene_new":
-                button = GameObject.Find("Canvas/ChangeMachineUI/BackHomeBtn").gameObject.GetComponent<Button>();
+                button = GameObject.Find("Canvas/ChangeMachineUI/BackHomeBtn")?.gameObject.GetComponent<Button>();
                 break;
             //城堡
             case "2j_chengxing_new":
-                button = GameObject.Find("UIRoot/BackBtn").gameObject.GetComponent<Button>();
+                button = GameObject.Find("UIRoot/BackBtn")?.gameObject.GetComponent<Button>();
                 break;
             //城堡内部
             case "2cj_chengxing02_new":
-                button = GameObject.Find("Canves/BackBtn").gameObject.GetComponent<Button>();
+                button = GameObject.Find("Canves/BackBtn")?.gameObject.GetComponent<Button>();
                 break;
             //超市
             case "2cj_baozhuang":
-                button = GameObject.Find("Canvas/BackHomeBtn").gameObject.GetComponent<Button>();
+                button = GameObject.Find("Canvas/BackHomeBtn")?.gameObject.GetComponent<Button>();
                 break;
             //购物
             case "2cj_shouyintai":
-                button = GameObject.Find("Canvas/BuySellUI/BackHomeBtn").gameObject.GetComponent<Button>();
+                button = GameObject.Find("Canvas/BuySellUI/BackHomeBtn")?.gameObject.GetComponent<Button>();
                 break;
         }
 
-        // Scenes with no case leave the button null, so the key does nothing there.
+        // Scenes with no case, and a button that is inactive or absent, leave the button null, so the
+        // key does nothing there.
         if (button != null)
         {
             // Invoking the click runs the same listeners as a tap, so the back key and the

@@ -47,6 +47,17 @@ public class AppTests : GameTest
     }
 
     [Fact]
+    public void BackKeyDoesNothingWhileTheBackButtonIsHidden()
+    {
+        KeepBackKey();
+        Run("load 2j_chengxing_new");
+        Find("UIRoot/BackBtn").SetActive(false);
+        Run("key Escape");
+        Assert.Equal("2j_chengxing_new", SceneManager.GetActiveScene().name);
+        Assert.DoesNotContain("Error", log.ToString());
+    }
+
+    [Fact]
     public void AppStartOpensTheWelcomeSceneAndRunsTheInitializer()
     {
         Run("load InitScene", "wait 0.1");

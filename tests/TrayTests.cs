@@ -49,6 +49,22 @@ public class TrayTests : GameTest
     }
 
     [Fact]
+    public void ArrowsStayUsableAfterAPressAtAnEndStopOrADragMidMove()
+    {
+        // Drags leave the arrows as they were, so the arrow past an end stop can still be pressed there.
+        Run("load 2j_chengxing_new", "wait 2.5", "drag 512 300 392 300", "wait 1.1", "drag 512 300 392 300", "wait 1.1");
+        Run(Right, "wait 1.1", "drag 512 300 532 300", "wait 1.1");
+        Assert.Equal(0, Tray.CurrentCenterId);
+
+        Run("load 2j_chengxing_new", "wait 2.5", Right, "wait 1.1", "drag 392 300 512 300", "wait 1.1");
+        Run(Left, "wait 1.1", Right, "wait 1.1");
+        Assert.Equal(1.2f, TrayX, 3);
+
+        Run("load 2j_chengxing_new", "wait 2.5", Right, "wait 0.3", "drag 512 300 532 300", "wait 1.1", Right, "wait 1.1");
+        Assert.Equal(2.4f, TrayX, 3);
+    }
+
+    [Fact]
     public void DragsStepOneStopOrSnapBack()
     {
         Run("load 2j_chengxing_new", "wait 2.5");
@@ -92,11 +108,11 @@ public class TrayTests : GameTest
         AssertActive(true, "LeftBtn", "BangZi");
         AssertActive(false, "RightBtn");
 
-        // Without scene 5's manager the left arrow leaves the hint off.
         Run(Left, "wait 1.1");
         Assert.Equal(0, TrayX, 3);
         Assert.Equal(0, ChengXing2Manager.Instance.tuoPanInt);
-        AssertActive(false, "LeftBtn", "BangZi");
+        AssertActive(false, "LeftBtn");
+        AssertActive(true, "BangZi");
 
         Run("drag 512 300 392 300", "wait 1.1");
         Assert.Equal(0, Tray.CurrentCenterId);

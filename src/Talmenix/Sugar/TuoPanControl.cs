@@ -91,9 +91,11 @@ namespace Talmenix.Sugar
         //托盘开始拖动
         void HandleDragTuoPanStartEvent()
         {
-			// Stops any snap or bounce tween so it doesn't fight the finger. startX is taken once
-			// per drag, while dragStartPos moves on every update.
+			// Stops any snap, bounce or button tween so it doesn't fight the finger. A stopped button
+			// tween never calls CompleteMove, so the buttons are given back here. startX is taken
+			// once per drag, while dragStartPos moves on every update.
 			iTween.Stop(gameObject);
+            isClickButton = true;
             dragStartPos = Input.mousePosition;
             startX = dragStartPos.x;
         }
@@ -278,8 +280,8 @@ namespace Talmenix.Sugar
         //托盘左侧按钮事件
         void TuoPanLeftFunc()
         {
-            // isClickButton comes back true only through CompleteMove, the oncomplete callback of
-            // a button tween.
+            // isClickButton comes back true through CompleteMove, the oncomplete callback of a
+            // button tween, or when a drag stops that tween.
             if (!isClickButton)
             {
                 return;
@@ -375,9 +377,6 @@ namespace Talmenix.Sugar
                 targetPos = TuoPanChildPos[currId];
             }
             
-            //点击"托盘左右按钮"时发生的事件
-            isClickButton = false;
-
             // 为点击左右按钮提供回调函数CompleteMove()（回调[设置为true]只供点击左右按钮使用）
             Hashtable args = new Hashtable()
             {
@@ -389,6 +388,8 @@ namespace Talmenix.Sugar
             if (CurrentCenterId != currId)
             {
                 CurrentCenterId = currId;
+                //点击"托盘左右按钮"时发生的事件
+                isClickButton = false;
 
                 if (Application.loadedLevel == 5)
                 {
@@ -451,7 +452,7 @@ namespace Talmenix.Sugar
             {
                 ChengXing2Manager.Instance.StopBangZi();
                 
-                if(ChengXingManagerNew.Instance!=null&&!ChengXingManagerNew.Instance.TangJIangIsFull())
+                if(ChengXingManagerNew.Instance==null||!ChengXingManagerNew.Instance.TangJIangIsFull())
                 {
                 ChengXing2Manager.Instance.BeginBangZi();  
                }                 
@@ -564,7 +565,7 @@ namespace Talmenix.Sugar
             
             if (Application.loadedLevel == 5) //场景5
             {
-               currId = CurrentCenterId - 1;
+               currId = Mathf.Clamp(CurrentCenterId - 1, 0, 2);
 
                 if (currId > 0 && currId < 2)
                 {
@@ -587,7 +588,7 @@ namespace Talmenix.Sugar
 
             else if (Application.loadedLevel == 6) //场景6
             {
-               currId = CurrentCenterId - 1;
+               currId = Mathf.Clamp(CurrentCenterId - 1, 0, 1);
 
                 if (currId == 0)
                 {
@@ -609,8 +610,6 @@ namespace Talmenix.Sugar
             }
 
 
-            isClickButton = false;
-
             Hashtable args = new Hashtable()
             {
                 {"position",targetPos},
@@ -622,6 +621,7 @@ namespace Talmenix.Sugar
             if (CurrentCenterId != currId)
             {
                 CurrentCenterId = currId;
+                isClickButton = false;
 
                 if (Application.loadedLevel == 5)
                 {
