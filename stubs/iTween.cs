@@ -11,7 +11,6 @@ public class iTween
 
     public static Hashtable Hash(params object[] args)
     {
-        if (args.Length == 1 && args[0] is Hashtable table) return table;
         var hash = new Hashtable();
         for (int i = 0; i < args.Length; i += 2) hash[args[i]] = args[i + 1];
         return hash;

@@ -148,7 +148,7 @@ namespace Talmenix.Sugar
                 // The rest of this drag is ignored. The drag-end handler then only clears this
                 // flag, so the bounce tween is left to finish.
                 isUpdateDrag = false;
-                iTween.MoveTo(gameObject, iTween.Hash(args));
+                iTween.MoveTo(gameObject, args);
                 direct = 0;
             }
             
@@ -225,7 +225,7 @@ namespace Talmenix.Sugar
                     {"position",targetPos},
                 };
 
-                iTween.MoveTo(gameObject, iTween.Hash(args));
+                iTween.MoveTo(gameObject, args);
             }
 
             //获得最近的托盘子物体到托盘的距离
@@ -270,7 +270,7 @@ namespace Talmenix.Sugar
                     {"position",targetPos},
                 };
 
-                iTween.MoveTo(gameObject, iTween.Hash(args));
+                iTween.MoveTo(gameObject, args);
             }
 
             // Drag input is re-enabled whichever branch ran.
@@ -434,7 +434,7 @@ namespace Talmenix.Sugar
 
                 // iTween calls CompleteMove by name on this GameObject when the move ends.
                 // Renaming that method stops isClickButton from returning to true.
-                iTween.MoveTo(gameObject, iTween.Hash(args));
+                iTween.MoveTo(gameObject, args);
             }
 
             if (Application.loadedLevel == 5) 
@@ -658,7 +658,7 @@ namespace Talmenix.Sugar
                          rightBtn.gameObject.SetActive(false);
                     }
                 }
-                    iTween.MoveTo(gameObject, iTween.Hash(args));
+                    iTween.MoveTo(gameObject, args);
             }
 
             if (Application.loadedLevel == 5)
