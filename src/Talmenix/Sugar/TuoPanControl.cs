@@ -362,8 +362,7 @@ namespace Talmenix.Sugar
 
                 else if (currId == 2)
                 {
-                    Vector3 tmp = new Vector3(TuoPanChildPos[0].x - 1.2f, TuoPanChildPos[0].y, TuoPanChildPos[0].z);
-                    targetPos = tmp;
+                    targetPos = new Vector3(TuoPanChildPos[0].x - 1.2f, TuoPanChildPos[0].y, TuoPanChildPos[0].z);
                 }
                 else
                 {
@@ -549,8 +548,7 @@ namespace Talmenix.Sugar
                 else if (currId == 0)
                 {
                     // This mirrors the left button's stop 2 offset: element 0 x + 1.2.
-                    Vector3 tmp = new Vector3(TuoPanChildPos[0].x + 1.2f, TuoPanChildPos[0].y, TuoPanChildPos[0].z);
-                    targetPos = tmp;
+                    targetPos = new Vector3(TuoPanChildPos[0].x + 1.2f, TuoPanChildPos[0].y, TuoPanChildPos[0].z);
                 }
                 else
                 {
@@ -691,10 +689,6 @@ namespace Talmenix.Sugar
 
             FingerGestures.Instance.GetComponent<ScreenRaycaster>().enabled = false;
 
-            float time = Time.time;
-            float timeDiff = 0;
-
-            Vector3 originalPos = transform.position;
 			// This is a one-second tween. The wait below is 0.1 s longer so the tray has settled
 			// before the stops are read.
 			transform.DOLocalMove(LeftEndRightPos[2].position,1);
