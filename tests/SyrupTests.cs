@@ -35,10 +35,10 @@ public class SyrupTests : GameTest
 
         Run(Right, "wait 1.1");
         Tap(1);
-        Assert.False(ChengXingManagerNew.Instance.TangJIangIsFull());
+        Assert.False(ChengXingManagerNew.Instance.TangJiangIsFull());
         Run(Right, "wait 1.1");
         Tap(3);
-        Assert.True(ChengXingManagerNew.Instance.TangJIangIsFull());
+        Assert.True(ChengXingManagerNew.Instance.TangJiangIsFull());
         Assert.All(new[] { 1, 2, 3 }, id => Assert.False(Find("TangJiangBtn" + id).GetComponent<BoxCollider>().enabled));
 
         ButtonToTangJiang button = Find("TangJiangBtn1").GetComponent<ButtonToTangJiang>();

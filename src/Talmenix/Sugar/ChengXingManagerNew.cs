@@ -15,7 +15,7 @@ namespace Talmenix.Sugar
 
         bool[] isFilled = new bool[3];          // 模具是否装满糖浆
 
-        public bool TangJIangIsFull()
+        public bool TangJiangIsFull()
         {
             return Array.TrueForAll(isFilled, filled => filled);
         }
@@ -39,7 +39,7 @@ namespace Talmenix.Sugar
             {
                 button.PlayEffect();
                 isFilled[tuoPanInt] = true;
-                if (TangJIangIsFull())
+                if (TangJiangIsFull())
                 {
                     TangJiangButtonEvent?.Invoke(false);
                 }

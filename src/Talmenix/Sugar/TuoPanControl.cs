@@ -439,9 +439,9 @@ namespace Talmenix.Sugar
             if (Application.loadedLevel == 5) 
             {
                 // BangZi restarts on every press. In scene 5 it begins again only when
-                // TangJIangIsFull() is false.
+                // TangJiangIsFull() is false.
                 ChengXingManagerNew.Instance.StopBangZi();           
-                if (!ChengXingManagerNew.Instance.TangJIangIsFull())
+                if (!ChengXingManagerNew.Instance.TangJiangIsFull())
                 {
                     ChengXingManagerNew.Instance.BeginBangZi();  
                 }
@@ -451,7 +451,7 @@ namespace Talmenix.Sugar
             {
                 ChengXing2Manager.Instance.StopBangZi();
                 
-                if(ChengXingManagerNew.Instance==null||!ChengXingManagerNew.Instance.TangJIangIsFull())
+                if(ChengXingManagerNew.Instance==null||!ChengXingManagerNew.Instance.TangJiangIsFull())
                 {
                 ChengXing2Manager.Instance.BeginBangZi();  
                }                 
